@@ -4,7 +4,6 @@ using CalsaLio.Api.Models.v1.Accounts;
 using CalsaLio.Api.Models.v1.Commands;
 using CalsaLio.Api.Models.v1.PlanModels;
 using CalsaLio.Api.Models.v1.Radzen;
-using CalsaLio.Api.Models.v1.AccountModels;
 
 namespace CalsaLio.Api.Client
 {

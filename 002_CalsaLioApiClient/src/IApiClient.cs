@@ -1,7 +1,4 @@
-using CalsaLio.Api.Models.v1.RevenueCommissions;
 using CalsaLio.Api.Models.v1;
-using CalsaLio.Api.Models.v1.Auth;
-using SyroNor.Api.Models.v1.Auth;
 using SyroNor.Api.Client.Services;
 using CalsaLio.Api.Client.Services;
 

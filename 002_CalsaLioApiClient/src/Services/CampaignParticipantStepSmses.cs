@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using CalsaLio.Api.Models.v1;
-using CalsaLio.Api.Shared;
 using System.Threading.Tasks;
 
 namespace CalsaLio.Api.Client.Services

@@ -8,7 +8,6 @@ using CalsaLio.Api.Models.v1.CreationalModels;
 using CalsaLio.Api.Models.v1.OutputModels;
 using CalsaLio.Api.Models.v1.Radzen;
 using CalsaLio.Api.Models.v1.ParticipantModels;
-using CalsaLio.Api.Shared;
 using System.Text;
 
 namespace CalsaLio.Api.Client.Services

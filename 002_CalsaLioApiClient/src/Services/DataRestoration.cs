@@ -4,7 +4,6 @@ using CalsaLio.Api.Models.v1;
 using CalsaLio.Api.Models.v1.Commands;
 using CalsaLio.Api.Models.v1.CreationalModels;
 using CalsaLio.Api.Models.v1.OutputModels;
-using CalsaLio.Api.Shared;
 
 namespace CalsaLio.Api.Client.Services
 {

@@ -1,7 +1,4 @@
 using CalsaLio.Api.Models.v1;
-using CalsaLio.Api.Models.v1.ComparerModels;
-using CalsaLio.Api.Models.v1.Extensions;
-using CalsaLio.Api.Models.v1.PaginationModels;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;

@@ -5,7 +5,6 @@ using System.Net.Http;
 using System.Net.Http.Json;
 using System.Text.Json;
 using System.Threading.Tasks;
-using CalsaLio.Api.Models.v1.CensusProcessing;
 
 namespace CalsaLio.Api.Client.Services
 {

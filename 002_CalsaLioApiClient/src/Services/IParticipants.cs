@@ -7,7 +7,6 @@ using CalsaLio.Api.Models.v1.OutputModels;
 using CalsaLio.Api.Models.v1.ParticipantModels;
 using CalsaLio.Api.Models.v1.Radzen;
 using CalsaLio.Api.Models.v1.ReportModels;
-using CalsaLio.Api.Models.v1.Services;
 
 namespace CalsaLio.Api.Client.Services;
 

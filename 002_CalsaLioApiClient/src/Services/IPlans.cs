@@ -1,6 +1,7 @@
 using CalsaLio.Api.Models.v1;
 using CalsaLio.Api.Models.v1.Commands;
 using CalsaLio.Api.Models.v1.OutputModels;
+using CalsaLio.Api.Models.v1.ParticipantModels;
 using CalsaLio.Api.Models.v1.PlanModels;
 using CalsaLio.Api.Models.v1.Radzen;
 using CalsaLio.Api.Models.v1.ReportModels;

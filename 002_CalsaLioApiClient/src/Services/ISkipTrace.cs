@@ -9,12 +9,12 @@ namespace CalsaLio.Api.Client.Services;
 /// </summary>
 public interface ISkipTrace
 {
-  Task<IEnumerable<SkipTrace>> GetAll(bool? IsManual = null);
-  Task<SkipTrace> GetById(Guid id);
+  Task<IEnumerable<Models.v1.SkipTrace>> GetAll(bool? IsManual = null);
+  Task<Models.v1.SkipTrace> GetById(Guid id);
   /// <summary>
   /// Returns one page of rows for a Radzen data grid, 25 rows from offset 0 by default; a null
   /// IsManual applies no manual filter.
   /// </summary>
-  Task<RzDataGrid<SkipTrace>> GetPagingItems(int pageSize = 25, int skip = 0, bool? IsManual = null);
-  Task<SkipTrace> Post(SkipTrace skipTrace);
+  Task<RzDataGrid<Models.v1.SkipTrace>> GetPagingItems(int pageSize = 25, int skip = 0, bool? IsManual = null);
+  Task<Models.v1.SkipTrace> Post(Models.v1.SkipTrace skipTrace);
 }

@@ -1,4 +1,3 @@
-using CalsaLio.Api.Client.Interfaces;
 using CalsaLio.Api.Models;
 using CalsaLio.Api.Models.v1;
 

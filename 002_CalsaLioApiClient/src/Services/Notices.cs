@@ -1,9 +1,9 @@
-using CalsaLio.Api.Client.Interfaces;
 using CalsaLio.Api.Models;
 using CalsaLio.Api.Models.v1;
 using CalsaLio.Api.Models.v1.Commands;
 using CalsaLio.Api.Models.v1.OutputModels;
 using CalsaLio.Api.Models.v1.Radzen;
+using CalsaLio.Api.Models.v1.ReportModels;
 
 namespace CalsaLio.Api.Client.Services;
 

@@ -10,6 +10,7 @@ using CalsaLio.Api.Models.v1.Radzen;
 using CalsaLio.Api.Models.v1.Commands;
 using CalsaLio.Api.Models.v1.OutputModels;
 using CalsaLio.Api.Models.v1.ParticipantModels;
+using CalsaLio.Api.Models.v1.ReportModels;
 using CalsaLio.Api.Models.v1.CreationalModels;
 using CalsaLio.Api.Models.v1.CampaignMergeToken;
 

@@ -6,6 +6,7 @@ using CalsaLio.Api.Models.v1.OutputModels;
 using CalsaLio.Api.Models.v1.ParticipantModels;
 using CalsaLio.Api.Models.v1.PlanModels;
 using CalsaLio.Api.Models.v1.Radzen;
+using CalsaLio.Api.Models.v1.ReportModels;
 using System;
 using System.Buffers.Text;
 using System.Collections.Generic;
