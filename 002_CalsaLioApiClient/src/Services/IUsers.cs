@@ -36,7 +36,7 @@ public interface IUsers
   
   Task<bool> ResendInviteUser(long userId);
 
-  Task<UserInvites> GetUserInvite(Guid userInviteId);
+  Task<UserInvite> GetUserInvite(Guid userInviteId);
 
   /// <summary>
   /// The skip and take defaults match the skip-trace paging size of 25; a null filter passes no

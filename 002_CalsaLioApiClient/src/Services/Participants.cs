@@ -85,9 +85,7 @@ namespace CalsaLio.Api.Client.Services
 
         public async Task<CampaignParticipantMergeToken> GetParticipantForMerge(Guid participantId)
         {
-            // The participantId argument is not placed in the route, so every call requests the
-            // same address whatever id is passed.
-            return await _httpService.Get<CampaignParticipantMergeToken>($"Participants/getparticipantformerge");
+            return await _httpService.Get<CampaignParticipantMergeToken>($"Participants/getparticipantformerge/{participantId}");
         }
 
         public async Task<ParticipantSummary> GetSummary(Guid participantId)

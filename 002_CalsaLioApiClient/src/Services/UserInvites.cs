@@ -45,7 +45,7 @@ namespace CalsaLio.Api.Client.Services
         }
         /// <summary>
         /// Unlike the other calls here, this one goes to the users route rather than "userinvite";
-        /// Users.GetUserInvite calls the same path but expects a UserInvites result.
+        /// Users.GetUserInvite calls the same path.
         /// </summary>
         public async Task<UserInvite> GetUserInvite(Guid userInviteId)
         {

@@ -115,9 +115,9 @@ namespace CalsaLio.Api.Client.Services
         {
             return await _httpService.Post<UserwithUserInvite>($"users/UserInvitation", model);
         }
-        public async Task<UserInvites> GetUserInvite(Guid userInviteId)
+        public async Task<UserInvite> GetUserInvite(Guid userInviteId)
         {
-            return await _httpService.Get<UserInvites>($"users/GetUserInvite/{userInviteId}");
+            return await _httpService.Get<UserInvite>($"users/GetUserInvite/{userInviteId}");
         }
         /// <summary>
         /// Paging is part of the path; with the defaults, account 7 gives

@@ -87,10 +87,8 @@ namespace CalsaLio.Api.Client.Services
                         // "?Name=x&AccountIds=1&AccountIds=2".
                         foreach(var item in filter.AccountIds) 
                         {
-                            // "&" is skipped only before the first id when there is no name. This
-                            // compares values, so a later id equal to the first id also loses its
-                            // "&"; ids 3,3 give "AccountIds=3AccountIds=3".
-                            if(filter.Name!=null||item!=filter.AccountIds.First())
+                            // "&" is skipped only before the first id when there is no name.
+                            if(filter.Name!=null||sb[sb.Length-1]!='?')
                             {
                                 sb.Append('&');
                             }
@@ -119,7 +117,7 @@ namespace CalsaLio.Api.Client.Services
                     {
                         foreach (var item in filter.AccountIds)
                         {
-                            if (filter.Name != null || item != filter.AccountIds.First())
+                            if (filter.Name != null || sb[sb.Length - 1] != '?')
                             {
                                 sb.Append('&');
                             }
