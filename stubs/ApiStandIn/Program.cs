@@ -1,6 +1,7 @@
 // A plain stand-in for the back-end server, which this project does not contain. It keeps in
-// memory what callers send under /api/v1/ and hands it back, and holds none of the back end's own
-// rules: summaries, counts, reports, sign-in and state changes answer 404.
+// memory what callers send under /api/v1/ and holds none of the back end's own rules. A POST, PUT
+// or PATCH answers with what was sent, so sign-in gets no token; a DELETE answers null, so a call
+// that expects true or false back cannot read it; a path under which it holds nothing answers 404.
 using System.Text.Json.Nodes;
 
 var builder = WebApplication.CreateBuilder(args);
@@ -11,9 +12,16 @@ var app = builder.Build();
 var lists = new Dictionary<string, List<JsonObject>>(StringComparer.OrdinalIgnoreCase);
 var fileBytes = new Dictionary<string, byte[]>(StringComparer.OrdinalIgnoreCase);
 
-// An item's key is the value of its first property whose name ends in "Id".
-string? KeyOf(JsonObject item) =>
-    item.FirstOrDefault(property => property.Key.EndsWith("Id")).Value?.ToString();
+// An item's key is the value of its property named after its list: the list path's last segment,
+// less a trailing "s", plus "Id", letter case ignored ("accounts/501/users" -> "UserId"). Where the
+// item has no such property, it is the value of its first property whose name ends in "Id".
+string? KeyOf(string path, JsonObject item)
+{
+    var segment = path[(path.LastIndexOf('/') + 1)..];
+    var name = (segment.EndsWith("s", StringComparison.OrdinalIgnoreCase) ? segment[..^1] : segment) + "Id";
+    var named = item.FirstOrDefault(property => property.Key.Equals(name, StringComparison.OrdinalIgnoreCase));
+    return (named.Key is null ? item.FirstOrDefault(property => property.Key.EndsWith("Id")) : named).Value?.ToString();
+}
 
 void Put(string path, JsonObject item)
 {
@@ -21,7 +29,7 @@ void Put(string path, JsonObject item)
     {
         lists[path] = list = new List<JsonObject>();
     }
-    list.RemoveAll(existing => string.Equals(KeyOf(existing), KeyOf(item), StringComparison.OrdinalIgnoreCase));
+    list.RemoveAll(existing => string.Equals(KeyOf(path, existing), KeyOf(path, item), StringComparison.OrdinalIgnoreCase));
     list.Add(item);
 }
 
@@ -35,7 +43,7 @@ JsonObject? Find(string path, out List<JsonObject>? list)
         return null;
     }
     var key = path[(slash + 1)..];
-    return list.FirstOrDefault(item => string.Equals(KeyOf(item), key, StringComparison.OrdinalIgnoreCase));
+    return list.FirstOrDefault(item => string.Equals(KeyOf(path[..slash], item), key, StringComparison.OrdinalIgnoreCase));
 }
 
 app.Map("/api/v1/{**path}", async (HttpContext context) =>
