@@ -29,7 +29,8 @@ void Put(string path, JsonObject item)
     {
         lists[path] = list = new List<JsonObject>();
     }
-    list.RemoveAll(existing => string.Equals(KeyOf(path, existing), KeyOf(path, item), StringComparison.OrdinalIgnoreCase));
+    var key = KeyOf(path, item);
+    list.RemoveAll(existing => string.Equals(KeyOf(path, existing), key, StringComparison.OrdinalIgnoreCase));
     list.Add(item);
 }
 
