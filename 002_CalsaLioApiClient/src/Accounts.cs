@@ -5,6 +5,7 @@ using CalsaLio.Api.Models.v1.PlanModels;
 using CalsaLio.Api.Models.v1.Radzen;
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 namespace CalsaLio.Api.Client
@@ -100,14 +101,13 @@ namespace CalsaLio.Api.Client
 
         /// <summary>
         /// Builds the paged summary query; with defaults and no filter it requests
-        /// "accounts/accountsummary/0/25?search=ALL_ACCOUNTS". The search text is inserted as is,
-        /// without URL encoding.
+        /// "accounts/accountsummary/0/25?search=ALL_ACCOUNTS". The search text is URL-encoded.
         /// </summary>
         public async Task<RzDataGrid<AccountSummary>> GetAccountSummary(string search = "ALL_ACCOUNTS", int skip = 0, int take = 25, AccountsFilterModel filter = null)
         {
             // Query parameter names come from nameof on the filter properties, so renaming a
             // property changes the name the server receives.
-            var request = new StringBuilder($"accounts/accountsummary/{skip}/{take}?search={search}");
+            var request = new StringBuilder($"accounts/accountsummary/{skip}/{take}?search={WebUtility.UrlEncode(search)}");
 
             if (filter != null)
             {
@@ -156,7 +156,7 @@ namespace CalsaLio.Api.Client
         /// </summary>
         public async Task<int> GetAccountSummaryCount(string search = "ALL_ACCOUNTS", AccountsFilterModel? filter = null)
         {
-            var request = new StringBuilder($"accounts/accountsummary/count?search={search}");
+            var request = new StringBuilder($"accounts/accountsummary/count?search={WebUtility.UrlEncode(search)}");
 
             if (filter != null)
             {

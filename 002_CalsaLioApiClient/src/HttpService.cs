@@ -71,7 +71,7 @@ namespace CalsaLio.Api.Client
         {
             var request = new HttpRequestMessage(HttpMethod.Get, uri);
             request = await AddRequestHeaders(request);
-            var response = await _httpClient.SendAsync(request);
+            using var response = await _httpClient.SendAsync(request);
             response.EnsureSuccessStatusCode();
             var intermediateFileResponses = JsonSerializer.Deserialize<List<IntermediateFileResponse>>(
                 await response.Content.ReadAsStringAsync(),
@@ -107,7 +107,7 @@ namespace CalsaLio.Api.Client
             var request = new HttpRequestMessage(HttpMethod.Post, uri);
             request = await AddRequestHeaders(request);
             request.Content = new StringContent(JsonSerializer.Serialize(value), Encoding.UTF8, "application/json");
-            var response = await _httpClient.SendAsync(request);
+            using var response = await _httpClient.SendAsync(request);
             response.EnsureSuccessStatusCode();
             var intermediateFileResponses = JsonSerializer.Deserialize<List<IntermediateFileResponse>>(
                 await response.Content.ReadAsStringAsync(),

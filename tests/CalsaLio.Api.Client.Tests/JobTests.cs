@@ -1,6 +1,7 @@
 using System.Text;
 using CalsaLio.Api.Models.v1;
 using CalsaLio.Api.Models.v1.Auth0;
+using CalsaLio.Api.Models.v1.Commands;
 using CalsaLio.Api.Models.v1.CreationalModels;
 
 namespace CalsaLio.Api.Client.Tests;
@@ -96,6 +97,11 @@ public class JobTests
         handler.AssertSent("POST", "campaigns");
         Assert.Equal(4, (long)handler.Last.Json["WorkflowId"]!);
         Assert.Equal(12, campaign.CampaignId);
+
+        handler.Answer = """[{"campaignId":12}]""";
+        var steps = await ((Services.Campaigns)api.Campaigns).GetSteps(12);
+        handler.AssertSent("GET", "campaigns/12/steps");
+        Assert.Equal(12, steps.Single().CampaignId);
     }
 
     [Fact]
@@ -211,6 +217,9 @@ public class JobTests
 
         handler.AssertSent("GET", $"ImportConfigurations/{Id1}/logsummaries/10/5?filter=pdf");
         Assert.Equal("a.pdf", grid.Data.Single().FileName);
+
+        await api.ImportConfigurations.GetImportLogSummaries(Id1, 0, 5, "a+b #1");
+        handler.AssertSent("GET", $"ImportConfigurations/{Id1}/logsummaries/0/5?filter=a%2Bb+%231");
     }
 
     [Fact]
@@ -234,6 +243,10 @@ public class JobTests
 
         handler.AssertSent("GET", "Notice/GetSBRReport/20/10?startDate=2026-01-02&endDate=2026-03-04");
         Assert.Equal(14, rows.Single().ParticipantCount);
+
+        handler.Answer = "null";
+        await api.Notices.GetAllNotices(new NoticesFilterModel(), "Lee/Co");
+        handler.AssertSent("POST", "Notice/GetAllNotices/0/25/Lee%2FCo");
     }
 
     [Fact]

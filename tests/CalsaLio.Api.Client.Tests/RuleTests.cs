@@ -111,6 +111,10 @@ public class RuleTests
 
         handler.AssertSent("GET", "accounts/accountsummary/50/25?search=acme&MinContactsNumber=2&MaxAssociatedPlansNumber=9&AccountTypeIds=1&AccountTypeIds=4");
         Assert.Equal("North", grid.Data.Single().Name);
+
+        handler.Answer = "1";
+        await api.Accounts.GetAccountSummaryCount("Lee & Co");
+        handler.AssertSent("GET", "accounts/accountsummary/count?search=Lee+%26+Co");
     }
 
     [Fact]
@@ -129,6 +133,12 @@ public class RuleTests
         Assert.Equal(3, await api.Campaigns.GetDataGridCount(filter, "acme"));
         handler.AssertSent("GET", "campaigns/camaignsSummary/Campaign.Open/count?search=acme&StatusValue=Campaign.Open" +
             "&Statuses=Open&Statuses=Paused&CurrentStepNames=Mail&MinStartOn=2026-03-05 14:30&MaxParticipantsNumber=40");
+
+        handler.Answer = "null";
+        await api.Campaigns.GetDataGridData(new CampaignsFilterModel { StatusValue = "Open" }, "A&B");
+        handler.AssertSent("POST", "campaigns/camaignsSummary/0/25/Open?search=A%26B&StatusValue=Open");
+        await api.Campaigns.GetCampaignStepStats(Id1, 0, 10, "a#b");
+        handler.AssertSent("GET", $"campaigns/GetCampaignStepStats/{Id1}/0/10?search=a%23b");
     }
 
     [Fact]
@@ -139,6 +149,9 @@ public class RuleTests
         await api.Plans.GetCampaigns(5, new FilterDataModel { StatusValue = "Open", SearchValue = "acme" }, 0, 10);
 
         handler.AssertSent("GET", "plans/5/campaigns/0/10/Open/acme");
+
+        await api.Plans.GetCampaigns(5, new FilterDataModel { StatusValue = "Open", SearchValue = "50%/spring" }, 0, 10);
+        handler.AssertSent("GET", "plans/5/campaigns/0/10/Open/50%25%2Fspring");
     }
 
     [Fact]
@@ -151,6 +164,10 @@ public class RuleTests
 
         handler.AssertSent("POST", "plans/5/GetPlanParticipantDataGrid/0/25/Active/ann/True?orderBy=LastName&orderDirection=asc&PlanIds=3&PlanIds=7&");
         Assert.Equal("ann", (string?)handler.Last.Json["SearchValue"]);
+
+        filter.SearchValue = "O'Neil/Smith?";
+        await api.Participants.GetFilteredParticipantDataGrid(filter);
+        handler.AssertSent("GET", "participants/GetParticipantDataGrid/0/25/Active/O%27Neil%2FSmith%3F/True?PlanIds=3&PlanIds=7&");
     }
 
     [Fact]
@@ -161,6 +178,9 @@ public class RuleTests
         await api.Plans.GetPlanSummary(filter: new PlanFilterModel { MinParticipantsNumber = 5, MaxConfirmationPercent = 90 });
 
         handler.AssertSent("GET", "plans/GetPlanSummary/0/10?search=ALL_PLANS&MinParticipantsNumber=5&MaxConfirmationPercent=90");
+
+        await api.Plans.GetPlanSummary("A&B");
+        handler.AssertSent("GET", "plans/GetPlanSummary/0/10?search=A%26B");
     }
 
     [Fact]
@@ -172,6 +192,14 @@ public class RuleTests
 
         handler.AssertSent("GET", "users/7/GetUserSummary/0/25?EmailSearch=ann&PhoneSearch=555");
         Assert.Equal("Ann Lee", grid.Data.Single().FullName);
+
+        await api.Users.GetUserSummary(7, filter: new UserFilterModel { FullNameSearch = "Ann & Lee" });
+        handler.AssertSent("GET", "users/7/GetUserSummary/0/25?FullNameSearch=Ann+%26+Lee");
+        await api.Users.GetUsersByManagerIdAndAccountId(7, 8, "Ann & Lee");
+        handler.AssertSent("GET", "users/GetUsersByManagerIdAndAccountId/7/8/0/10?search=Ann+%26+Lee");
+        handler.Answer = "null";
+        await api.Users.GetByEmail("ann/lee@example.com");
+        handler.AssertSent("GET", "users/GetByEmail/ann%2Flee%40example.com");
     }
 
     [Fact]
@@ -184,6 +212,9 @@ public class RuleTests
 
         await api.Workflows.GetDataGrid(filter: new WorkflowFilterModel { Name = "x", AccountIds = new() { 3 } });
         handler.AssertSent("GET", "workflows/GetGriddata/0/25?Name=x&AccountIds=3");
+
+        await api.Workflows.GetDataGrid(filter: new WorkflowFilterModel { Name = "Tom & Jerry" });
+        handler.AssertSent("GET", "workflows/GetGriddata/0/25?Name=Tom+%26+Jerry");
     }
 
     [Fact]

@@ -8,6 +8,7 @@ using CalsaLio.Api.Models.v1.CreationalModels;
 using CalsaLio.Api.Models.v1.OutputModels;
 using CalsaLio.Api.Models.v1.Radzen;
 using CalsaLio.Api.Models.v1.ParticipantModels;
+using System.Net;
 using System.Text;
 
 namespace CalsaLio.Api.Client.Services
@@ -37,12 +38,11 @@ namespace CalsaLio.Api.Client.Services
         /// StatusValue is sent both as a path segment and as a query value, and each entry in
         /// Statuses is appended as its own repeated Statuses parameter. For example, Statuses {1,2}
         /// adds "&amp;Statuses=1&amp;Statuses=2". The whole filter also goes in the POST body.
-        /// search is appended without URL encoding, so characters such as &amp; or # would split
-        /// the query.
+        /// search is URL-encoded, so characters such as &amp; or # stay part of it.
         /// </summary>
         public async Task<RzDataGrid<CampaignSummaryViewModel>> GetDataGridData(CampaignsFilterModel filter, string search = "ALL_CAMPAIGNS", int skip = 0, int take = 25)
         {
-            var url = new StringBuilder($"campaigns/camaignsSummary/{skip}/{take}/{filter.StatusValue}?search={search}&StatusValue={filter.StatusValue}");
+            var url = new StringBuilder($"campaigns/camaignsSummary/{skip}/{take}/{filter.StatusValue}?search={WebUtility.UrlEncode(search)}&StatusValue={filter.StatusValue}");
             if (filter.Statuses != null)
             {
                 foreach(var status in filter.Statuses)
@@ -59,7 +59,7 @@ namespace CalsaLio.Api.Client.Services
          /// </summary>
          public async Task<byte[]> DownloadCampaignSummaries(CampaignsFilterModel filter, string fileType, string search = "ALL_CAMPAIGNS")
         {
-            var url = new StringBuilder($"campaigns/downloadCampaignsSummary/{fileType}/{filter.StatusValue}?search={search}&StatusValue={filter.StatusValue}");
+            var url = new StringBuilder($"campaigns/downloadCampaignsSummary/{fileType}/{filter.StatusValue}?search={WebUtility.UrlEncode(search)}&StatusValue={filter.StatusValue}");
             if (filter.Statuses != null)
             {
                 foreach(var status in filter.Statuses)
@@ -84,7 +84,7 @@ namespace CalsaLio.Api.Client.Services
         /// </summary>
         public async Task<int> GetDataGridCount(CampaignsFilterModel filter, string search = "ALL_CAMPAIGNS")
         {
-            var url = new StringBuilder($"campaigns/camaignsSummary/{filter.StatusValue}/count?search={search}&StatusValue={filter.StatusValue}");
+            var url = new StringBuilder($"campaigns/camaignsSummary/{filter.StatusValue}/count?search={WebUtility.UrlEncode(search)}&StatusValue={filter.StatusValue}");
             if (filter.Statuses != null)
             {
                 foreach(var status in filter.Statuses)
@@ -146,9 +146,9 @@ namespace CalsaLio.Api.Client.Services
 
             return await _httpService.Get<int>(url.ToString());
         }
-        public async Task<Campaign> GetSteps(Guid campaignId)
+        public async Task<IEnumerable<CampaignStep>> GetSteps(long campaignId)
         {
-            return await _httpService.Get<Campaign>($"campaigns/{campaignId}/steps");
+            return await _httpService.Get<IEnumerable<CampaignStep>>($"campaigns/{campaignId}/steps");
         }
         public async Task<Campaign> Add(CampaignCreation campaign)
         {
@@ -372,8 +372,8 @@ namespace CalsaLio.Api.Client.Services
 
         public async Task<RzDataGrid<CampaignStepStats>> GetCampaignStepStats(Guid campaignStepId, int skip, int take, string search)
         {
-            // skip and take are path segments, while search is appended to the query unencoded.
-            return await _httpService.Get<RzDataGrid<CampaignStepStats>>($"campaigns/GetCampaignStepStats/{campaignStepId}/{skip}/{take}?search={search}");
+            // skip and take are path segments, while search is URL-encoded into the query.
+            return await _httpService.Get<RzDataGrid<CampaignStepStats>>($"campaigns/GetCampaignStepStats/{campaignStepId}/{skip}/{take}?search={WebUtility.UrlEncode(search)}");
         }
 
         public async Task<byte[]> ExportParticipantList(string fileType, long campaignId)

@@ -1,5 +1,6 @@
 using CalsaLio.Api.Models.v1;
 using CalsaLio.Api.Models.v1.Radzen;
+using System.Net;
 
 namespace CalsaLio.Api.Client.Services
 {
@@ -139,8 +140,8 @@ namespace CalsaLio.Api.Client.Services
 
         public async Task<RzDataGrid<ImportLogSummary>> GetImportLogSummaries(Guid importConfigurationId, int skip, int take, string filter)
         {
-            // filter is interpolated without encoding; an empty filter still sends "filter=".
-            return await _httpService.Get<RzDataGrid<ImportLogSummary>>($"ImportConfigurations/{importConfigurationId.ToString()}/logsummaries/{skip}/{take}?filter={filter}");
+            // filter is URL-encoded; an empty filter still sends "filter=".
+            return await _httpService.Get<RzDataGrid<ImportLogSummary>>($"ImportConfigurations/{importConfigurationId.ToString()}/logsummaries/{skip}/{take}?filter={WebUtility.UrlEncode(filter)}");
         }
 
         public async Task<ImportLogSummary> GetImportLogSummary(Guid importConfigurationId, Guid importLogId)

@@ -96,12 +96,12 @@ public class Notices : INotice
     }
 
     /// <summary>
-    /// searchValue becomes the last path segment unescaped; an empty string leaves a trailing
+    /// searchValue is escaped into the last path segment; an empty string leaves a trailing
     /// slash, so the server route must accept that form.
     /// </summary>
     public async Task<byte[]> DownloadNotices(string fileType, NoticesFilterModel noticesFilterModel, string searchValue)
     {
-        var by = "Notice/Download/Notices/" + fileType + "/" + searchValue;
+        var by = "Notice/Download/Notices/" + fileType + "/" + Uri.EscapeDataString(searchValue ?? "");
        
         return await _httpService.DownloadFile(by, noticesFilterModel);
     }
@@ -135,12 +135,12 @@ public class Notices : INotice
 
     /// <summary>
     /// searchValue sits after skip and take in the path, so an empty value yields
-    /// "Notice/GetAllNotices/0/25/" and a value with '/' adds segments.
+    /// "Notice/GetAllNotices/0/25/"; a '/' in the value is escaped.
     /// </summary>
     public async Task<RzDataGrid<NoticeList>> GetAllNotices(NoticesFilterModel noticesFilterModel, string searchValue,
         int skip = 0, int take = 25)
     {
-        var by = $"Notice/GetAllNotices/{skip}/{take}/{searchValue}";
+        var by = $"Notice/GetAllNotices/{skip}/{take}/{Uri.EscapeDataString(searchValue ?? "")}";
 
         return await _httpService.Post<RzDataGrid<NoticeList>>(by, noticesFilterModel);
     }

@@ -244,10 +244,9 @@ namespace CalsaLio.Api.Client.Services
         public async Task<RzDataGrid<Models.v1.ParticipantModels.ParticipantDatagridView>> GetFilteredParticipantDataGrid(
             ParticipantFilterModel filter, int skip = 0, int take = 25)
         {
-            // Filter values are placed into the path unencoded, so a search value containing a
-            // slash or question mark changes the route the server sees. An empty search value
-            // leaves an empty segment between two slashes.
-            var url = $"participants/GetParticipantDataGrid/{skip}/{take}/{filter.StatusValue}/{filter.SearchValue}/{filter.isExactMatch}";
+            // The search value is escaped into its path segment, so a slash or question mark stays
+            // part of it. An empty search value leaves an empty segment between two slashes.
+            var url = $"participants/GetParticipantDataGrid/{skip}/{take}/{filter.StatusValue}/{Uri.EscapeDataString(filter.SearchValue)}/{filter.isExactMatch}";
             // With a null or empty PlanIds list no query string is added, so the route carries
             // only the path filters.
             if (filter.PlanIds is not null && filter.PlanIds.Any())
@@ -268,7 +267,7 @@ namespace CalsaLio.Api.Client.Services
         {
             // Builds the same path filters and PlanIds query as the filtered data grid, so changes
             // to the filter route format must be made in both places.
-            var url = $"participants/Download/History/{fileType}/{PlanId}/{filter.StatusValue}/{filter.SearchValue}/{filter.isExactMatch}";
+            var url = $"participants/Download/History/{fileType}/{PlanId}/{filter.StatusValue}/{Uri.EscapeDataString(filter.SearchValue)}/{filter.isExactMatch}";
             if (filter.PlanIds is not null && filter.PlanIds.Any())
             {
                 url += "?";

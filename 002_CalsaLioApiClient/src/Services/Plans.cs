@@ -11,6 +11,7 @@ using System;
 using System.Buffers.Text;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Net.Http.Headers;
 using System.Net.Http.Json;
 using System.Reflection;
@@ -91,9 +92,9 @@ namespace CalsaLio.Api.Client.Services
 
         public async Task<RzDataGrid<CampaignSummaryViewModel>> GetCampaigns(long planId, FilterDataModel filter, int skip = 0, int take = 25)
         {
-            // Filter values go into path segments unescaped; a search text containing a slash or
-            // question mark changes the route. A null filter throws before any request is sent.
-            return await _httpService.Get<RzDataGrid<CampaignSummaryViewModel>>($"plans/{planId}/campaigns/{skip}/{take}/{filter.StatusValue}/{filter.SearchValue}");
+            // The search text is escaped into its path segment, so a slash or question mark stays
+            // part of it. A null filter throws before any request is sent.
+            return await _httpService.Get<RzDataGrid<CampaignSummaryViewModel>>($"plans/{planId}/campaigns/{skip}/{take}/{filter.StatusValue}/{Uri.EscapeDataString(filter.SearchValue)}");
         }
 
         public async Task<IEnumerable<long>> GetAccountIds(long planId)
@@ -182,7 +183,7 @@ namespace CalsaLio.Api.Client.Services
         {
             // Skip and take are path segments; with the defaults the URL starts
             // "plans/GetPlanSummary/0/10?search=ALL_PLANS".
-            var apiUrl = new StringBuilder($"plans/GetPlanSummary/{skip}/{take}?search={search}");
+            var apiUrl = new StringBuilder($"plans/GetPlanSummary/{skip}/{take}?search={WebUtility.UrlEncode(search)}");
             // The same six optional bounds are built identically in GetPlanSummaryCount and
             // DownloadPlanSummary; keep the three in step so counts, pages and downloads agree.
             if (filter != null)
@@ -227,7 +228,7 @@ namespace CalsaLio.Api.Client.Services
         public async Task<RzDataGrid<ParticipantDatagridView>> GetPlanParticipantDataGrid(long planId, ParticipantFilterModel filter, int? skip = 0, int? take = 25, string orderBy = "", string orderDirection = "")
         {
             // Null skip or take interpolate as empty text, leaving an empty path segment.
-            var request = $"plans/{planId}/GetPlanParticipantDataGrid/{skip}/{take}/{filter.StatusValue}/{filter.SearchValue}/{filter.isExactMatch}";
+            var request = $"plans/{planId}/GetPlanParticipantDataGrid/{skip}/{take}/{filter.StatusValue}/{Uri.EscapeDataString(filter.SearchValue)}/{filter.isExactMatch}";
             bool appendedAlready = false;
 
             if (!string.IsNullOrEmpty(orderBy))
@@ -264,7 +265,7 @@ namespace CalsaLio.Api.Client.Services
         /// </summary>
         public async Task<int> GetPlanSummaryCount(string search = "ALL_PLANS", PlanFilterModel filter = null)
         {
-            var apiUrl = new StringBuilder($"plans/GetPlanSummary/count?search={search}");
+            var apiUrl = new StringBuilder($"plans/GetPlanSummary/count?search={WebUtility.UrlEncode(search)}");
             if (filter != null)
             {
                 if (filter.MinParticipantsNumber != null)
@@ -336,7 +337,7 @@ namespace CalsaLio.Api.Client.Services
         /// </summary>
         public async Task<IEnumerable<Guid>> GetPlanParticipantIds(long planId, ParticipantFilterModel filter)
         {
-            var request = $"plans/{planId}/GetPlanParticipantIds/{filter.StatusValue}/{filter.SearchValue}/{filter.isExactMatch}";
+            var request = $"plans/{planId}/GetPlanParticipantIds/{filter.StatusValue}/{Uri.EscapeDataString(filter.SearchValue)}/{filter.isExactMatch}";
             bool appendedAlready = false;
             if (filter.PlanIds != null && filter.PlanIds.Any())
             {
@@ -361,7 +362,7 @@ namespace CalsaLio.Api.Client.Services
 
         public async Task<byte[]> DownloadPlanSummary(int skip = 0, int take = 25, string search = "ALL_PLANS", PlanFilterModel filter = null)
         {
-            var apiUrl = new StringBuilder($"plans/DownloadPlanSummary/{skip}/{take}?search={search}");
+            var apiUrl = new StringBuilder($"plans/DownloadPlanSummary/{skip}/{take}?search={WebUtility.UrlEncode(search)}");
             if (filter != null)
             {
                 if (filter.MinParticipantsNumber != null)
@@ -488,14 +489,14 @@ namespace CalsaLio.Api.Client.Services
         public async Task<RzDataGrid<PlanStatisticsViewModel>> GetPlanStatisticsByAccountId(long accountId, string search = "ALL_PLANS", int skip = 0, int take = 10)
         {
             // Search defaults to the "ALL_PLANS" token, and skip and take are path segments.
-            var apiUrl = new StringBuilder($"plans/GetPlanStatisticsByAccountId/{accountId}/{skip}/{take}?search={search}");
+            var apiUrl = new StringBuilder($"plans/GetPlanStatisticsByAccountId/{accountId}/{skip}/{take}?search={WebUtility.UrlEncode(search)}");
 
             return await _httpService.Get<RzDataGrid<PlanStatisticsViewModel>>(apiUrl.ToString());
         }
         public async Task<byte[]> DownloadPlanStatisticsByAccountId(long accountId, bool includeDeleted, List<long> selectedRecordKeepersIds = null, string search = "ALL_PLANS")
         {
             // The bool is interpolated as "True" or "False" in the path.
-            var apiUrl = new StringBuilder($"plans/DownloadPlanStatisticsByAccountId/{accountId}/{includeDeleted}?search={search}");
+            var apiUrl = new StringBuilder($"plans/DownloadPlanStatisticsByAccountId/{accountId}/{includeDeleted}?search={WebUtility.UrlEncode(search)}");
             if (selectedRecordKeepersIds != null && selectedRecordKeepersIds.Any())
             {
                 apiUrl.Append($"&selectedRecordKeepersIds={string.Join(",", selectedRecordKeepersIds)}");

@@ -4,6 +4,7 @@ using CalsaLio.Api.Models.v1.Radzen;
 using CalsaLio.Api.Models.v1.Users;
 using System;
 using System.Collections.Generic;
+using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -39,9 +40,8 @@ namespace CalsaLio.Api.Client.Services
         }
         public async Task<User> GetByEmail(string email)
         {
-            // The email is appended as-is with no escaping, so characters that have meaning in a
-            // URL change the request path.
-            return await _httpService.Get<User>("users/GetByEmail/" + email);
+            // The email is escaped, so characters that have meaning in a URL stay part of it.
+            return await _httpService.Get<User>("users/GetByEmail/" + Uri.EscapeDataString(email));
         }
 
         public async Task<User> GetByAuth0ID(string auth0ID)
@@ -121,7 +121,7 @@ namespace CalsaLio.Api.Client.Services
         }
         /// <summary>
         /// Paging is part of the path; with the defaults, account 7 gives
-        /// "users/7/GetUserSummary/0/25". Filter values are appended unescaped.
+        /// "users/7/GetUserSummary/0/25". Filter values are URL-encoded.
         /// </summary>
         public async Task<RzDataGrid<UserSummary>> GetUserSummary(long accountId, int skip = 0, int take = 25,UserFilterModel filter=null)
         {
@@ -138,21 +138,21 @@ namespace CalsaLio.Api.Client.Services
                 {
                     if(isAppendAnd)
                     sb.Append("&");
-                    sb.Append($"FullNameSearch={filter.FullNameSearch}");
+                    sb.Append($"FullNameSearch={WebUtility.UrlEncode(filter.FullNameSearch)}");
                     isAppendAnd = true;
                 }
                 if (filter.EmailSearch != null)
                 {
                     if (isAppendAnd)
                     sb.Append("&");
-                    sb.Append($"EmailSearch={filter.EmailSearch}");
+                    sb.Append($"EmailSearch={WebUtility.UrlEncode(filter.EmailSearch)}");
                     isAppendAnd = true;
                 }
                 if (filter.PhoneSearch != null)
                 {
                     if (isAppendAnd)
                     sb.Append("&");
-                    sb.Append($"PhoneSearch={filter.PhoneSearch}");
+                    sb.Append($"PhoneSearch={WebUtility.UrlEncode(filter.PhoneSearch)}");
                     isAppendAnd = true;
                 }
             }
@@ -171,21 +171,21 @@ namespace CalsaLio.Api.Client.Services
                 {
                     if (isAppendAnd)
                     sb.Append("&");
-                    sb.Append($"FullNameSearch={filter.FullNameSearch}");
+                    sb.Append($"FullNameSearch={WebUtility.UrlEncode(filter.FullNameSearch)}");
                     isAppendAnd = true;
                 }
                 if (filter.EmailSearch != null)
                 {
                     if (isAppendAnd)
                     sb.Append("&");
-                    sb.Append($"EmailSearch={filter.EmailSearch}");
+                    sb.Append($"EmailSearch={WebUtility.UrlEncode(filter.EmailSearch)}");
                     isAppendAnd = true;
                 }
                 if (filter.PhoneSearch != null)
                 {
                     if (isAppendAnd)
                     sb.Append("&");
-                    sb.Append($"PhoneSearch={filter.PhoneSearch}");
+                    sb.Append($"PhoneSearch={WebUtility.UrlEncode(filter.PhoneSearch)}");
                     isAppendAnd = true;
                 }
             }
@@ -198,11 +198,11 @@ namespace CalsaLio.Api.Client.Services
 
         }
         /// <summary>
-        /// search defaults to "ALL_USERS" and is sent in the query string without escaping.
+        /// search defaults to "ALL_USERS" and is URL-encoded into the query string.
         /// </summary>
         public async Task<RzDataGrid<TeamManagementView>> GetUsersByManagerIdAndAccountId(long accountId,long managerId,string search= "ALL_USERS",int skip = 0, int take = 10)
         {
-            StringBuilder sb = new StringBuilder($"users/GetUsersByManagerIdAndAccountId/{accountId}/{managerId}/{skip}/{take}?search={search}");
+            StringBuilder sb = new StringBuilder($"users/GetUsersByManagerIdAndAccountId/{accountId}/{managerId}/{skip}/{take}?search={WebUtility.UrlEncode(search)}");
                
             return await _httpService.Get<RzDataGrid<TeamManagementView>>($"{sb.ToString()}");
         }

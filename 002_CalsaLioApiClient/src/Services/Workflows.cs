@@ -4,6 +4,7 @@ using CalsaLio.Api.Models.v1.Radzen;
 using CalsaLio.Api.Models.v1.Workflows;
 using System.Collections.Generic;
 using System.Linq;
+using System.Net;
 using System.Text;
 using System.Threading.Tasks;
 
@@ -79,7 +80,7 @@ namespace CalsaLio.Api.Client.Services
                     sb.Append('?');
                     if(filter.Name!=null)
                     {
-                        sb.Append($"Name={filter.Name}");
+                        sb.Append($"Name={WebUtility.UrlEncode(filter.Name)}");
                     }
                     if(filter.AccountIds!=null&&filter.AccountIds.Any())
                     {
@@ -111,7 +112,7 @@ namespace CalsaLio.Api.Client.Services
                     sb.Append('?');
                     if (filter.Name != null)
                     {
-                        sb.Append($"Name={filter.Name}");
+                        sb.Append($"Name={WebUtility.UrlEncode(filter.Name)}");
                     }
                     if (filter.AccountIds != null && filter.AccountIds.Any())
                     {
