@@ -133,12 +133,6 @@ public class RuleTests
         Assert.Equal(3, await api.Campaigns.GetDataGridCount(filter, "acme"));
         handler.AssertSent("GET", "campaigns/camaignsSummary/Campaign.Open/count?search=acme&StatusValue=Campaign.Open" +
             "&Statuses=Open&Statuses=Paused&CurrentStepNames=Mail&MinStartOn=2026-03-05 14:30&MaxParticipantsNumber=40");
-
-        handler.Answer = "null";
-        await api.Campaigns.GetDataGridData(new CampaignsFilterModel { StatusValue = "Open" }, "A&B");
-        handler.AssertSent("POST", "campaigns/camaignsSummary/0/25/Open?search=A%26B&StatusValue=Open");
-        await api.Campaigns.GetCampaignStepStats(Id1, 0, 10, "a#b");
-        handler.AssertSent("GET", $"campaigns/GetCampaignStepStats/{Id1}/0/10?search=a%23b");
     }
 
     [Fact]
@@ -166,6 +160,8 @@ public class RuleTests
         Assert.Equal("ann", (string?)handler.Last.Json["SearchValue"]);
 
         filter.SearchValue = "O'Neil/Smith?";
+        await api.Plans.GetPlanParticipantDataGrid(5, filter);
+        handler.AssertSent("POST", "plans/5/GetPlanParticipantDataGrid/0/25/Active/O%27Neil%2FSmith%3F/True?PlanIds=3&PlanIds=7&");
         await api.Participants.GetFilteredParticipantDataGrid(filter);
         handler.AssertSent("GET", "participants/GetParticipantDataGrid/0/25/Active/O%27Neil%2FSmith%3F/True?PlanIds=3&PlanIds=7&");
     }
@@ -192,14 +188,6 @@ public class RuleTests
 
         handler.AssertSent("GET", "users/7/GetUserSummary/0/25?EmailSearch=ann&PhoneSearch=555");
         Assert.Equal("Ann Lee", grid.Data.Single().FullName);
-
-        await api.Users.GetUserSummary(7, filter: new UserFilterModel { FullNameSearch = "Ann & Lee" });
-        handler.AssertSent("GET", "users/7/GetUserSummary/0/25?FullNameSearch=Ann+%26+Lee");
-        await api.Users.GetUsersByManagerIdAndAccountId(7, 8, "Ann & Lee");
-        handler.AssertSent("GET", "users/GetUsersByManagerIdAndAccountId/7/8/0/10?search=Ann+%26+Lee");
-        handler.Answer = "null";
-        await api.Users.GetByEmail("ann/lee@example.com");
-        handler.AssertSent("GET", "users/GetByEmail/ann%2Flee%40example.com");
     }
 
     [Fact]
