@@ -101,24 +101,24 @@ public class Notices : INotice
     /// </summary>
     public async Task<byte[]> DownloadNotices(string fileType, NoticesFilterModel noticesFilterModel, string searchValue)
     {
-        var by = "Notice/Download/Notices/" + fileType + "/" + Uri.EscapeDataString(searchValue ?? "");
+        var url = "Notice/Download/Notices/" + fileType + "/" + Uri.EscapeDataString(searchValue ?? "");
        
-        return await _httpService.DownloadFile(by, noticesFilterModel);
+        return await _httpService.DownloadFile(url, noticesFilterModel);
     }
 
 
     public async Task<byte[]> DownloadNoticesByPlan(string fileType, long planId)
     {
-        var by = $"Notice/Download/NoticeByPlan/{fileType}/{planId}";
+        var url = $"Notice/Download/NoticeByPlan/{fileType}/{planId}";
        
-        return await _httpService.DownloadFile(by);
+        return await _httpService.DownloadFile(url);
     }
 
     public async Task<byte[]> DownloadBounceBackReport(NoticesBounceBackReportFilter noticesBounceBackReportFilter, string fileType)
     {
-        var by = "Notice/download/bouncebackreport/" + fileType;
+        var url = "Notice/download/bouncebackreport/" + fileType;
        
-        return await _httpService.DownloadFile(by, noticesBounceBackReportFilter);
+        return await _httpService.DownloadFile(url, noticesBounceBackReportFilter);
     }
 
     /// <summary>
@@ -128,9 +128,9 @@ public class Notices : INotice
     public async Task<RzDataGrid<NoticesBounceBackReport>>
         BounceBackReport(NoticesBounceBackReportFilter noticesBounceBackReportFilter, int skip = 0, int take = 25)
     {
-        var by = $"Notice/bouncebackreport/{skip}/{take}";
+        var url = $"Notice/bouncebackreport/{skip}/{take}";
        
-        return await _httpService.Post<RzDataGrid<NoticesBounceBackReport>>(by, noticesBounceBackReportFilter);
+        return await _httpService.Post<RzDataGrid<NoticesBounceBackReport>>(url, noticesBounceBackReportFilter);
     }
 
     /// <summary>
@@ -140,9 +140,9 @@ public class Notices : INotice
     public async Task<RzDataGrid<NoticeList>> GetAllNotices(NoticesFilterModel noticesFilterModel, string searchValue,
         int skip = 0, int take = 25)
     {
-        var by = $"Notice/GetAllNotices/{skip}/{take}/{Uri.EscapeDataString(searchValue ?? "")}";
+        var url = $"Notice/GetAllNotices/{skip}/{take}/{Uri.EscapeDataString(searchValue ?? "")}";
 
-        return await _httpService.Post<RzDataGrid<NoticeList>>(by, noticesFilterModel);
+        return await _httpService.Post<RzDataGrid<NoticeList>>(url, noticesFilterModel);
     }
 
     /// <summary>
@@ -150,9 +150,9 @@ public class Notices : INotice
     /// </summary>
     public async Task<IEnumerable<Guid>> NoticesApproval(IEnumerable<Guid> NoticesIDs)
     {
-        var by = "Notice/NoticesApproved";
+        var url = "Notice/NoticesApproved";
 
-        return await _httpService.Post<IEnumerable<Guid>>(by, NoticesIDs);
+        return await _httpService.Post<IEnumerable<Guid>>(url, NoticesIDs);
     }
 
     public async Task<IEnumerable<NoticeParticipantNotification>> GetNotifications(Guid noticeId)

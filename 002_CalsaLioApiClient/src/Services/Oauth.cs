@@ -21,7 +21,6 @@ public class Oauth : IOauth
     {
         // Posts the client-credentials request to "oauth/token" on the client's configured base
         // address and returns the deserialized response unchanged.
-        var test = await _httpService.Post<Auth0TokenResponse>("oauth/token", tokenRequest);
-        return test;
+        return await _httpService.Post<Auth0TokenResponse>("oauth/token", tokenRequest);
     }
 }

@@ -251,9 +251,9 @@ namespace CalsaLio.Api.Client.Services
 
                 // Each id becomes its own PlanIds parameter, and a trailing "&" is left after the
                 // last one; for ids 3 and 7 the suffix is "?PlanIds=3&PlanIds=7&".
-                foreach (var planId1 in filter.PlanIds)
+                foreach (var id in filter.PlanIds)
                 {
-                    request += $"PlanIds={planId1}&";
+                    request += $"PlanIds={id}&";
                 }
             }
             return await _httpService.Post<RzDataGrid<ParticipantDatagridView>>(request, filter);
@@ -346,9 +346,9 @@ namespace CalsaLio.Api.Client.Services
                 else
                     request += "?";
 
-                foreach (var planId1 in filter.PlanIds)
+                foreach (var id in filter.PlanIds)
                 {
-                    request += $"PlanIds={planId1}&";
+                    request += $"PlanIds={id}&";
                 }
             }
             return await _httpService.Post<IEnumerable<Guid>>(request, filter);
