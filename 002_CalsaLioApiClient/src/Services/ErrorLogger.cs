@@ -50,7 +50,7 @@ namespace CalsaLio.Api.Client.Services
                 ErrorLogId = Guid.NewGuid(),
                 Message = message,
                 Component = component,
-                Level = 1,
+                Level = (int)ErrorLog.LevelEnum.Debug,
                 StackTrace = stackTrace
             };
             await Log(model);
@@ -78,7 +78,7 @@ namespace CalsaLio.Api.Client.Services
                 ErrorLogId = Guid.NewGuid(),
                 Message = message,
                 Component = component,
-                Level = 2,
+                Level = (int)ErrorLog.LevelEnum.Info,
                 StackTrace = stackTrace
             };
             await Log(model);
@@ -91,7 +91,7 @@ namespace CalsaLio.Api.Client.Services
                 ErrorLogId = Guid.NewGuid(),
                 Message = message,
                 Component = component,
-                Level = 3,
+                Level = (int)ErrorLog.LevelEnum.Warning,
                 StackTrace = stackTrace
             };
             await Log(model);
