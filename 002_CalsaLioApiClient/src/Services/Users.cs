@@ -156,7 +156,7 @@ namespace CalsaLio.Api.Client.Services
                     isAppendAnd = true;
                 }
             }
-            return await _httpService.Get<RzDataGrid<UserSummary>>($"{sb.ToString()}");
+            return await _httpService.Get<RzDataGrid<UserSummary>>(sb.ToString());
         }
         public async Task<int> GetUserSummaryCount(long accountId, UserFilterModel filter = null)
         {
@@ -189,7 +189,7 @@ namespace CalsaLio.Api.Client.Services
                     isAppendAnd = true;
                 }
             }
-            return await _httpService.Get<int>($"{sb.ToString()}");
+            return await _httpService.Get<int>(sb.ToString());
         }
         public async Task<bool> ResendInviteUser(long userId)
         {
@@ -204,7 +204,7 @@ namespace CalsaLio.Api.Client.Services
         {
             StringBuilder sb = new StringBuilder($"users/GetUsersByManagerIdAndAccountId/{accountId}/{managerId}/{skip}/{take}?search={WebUtility.UrlEncode(search)}");
                
-            return await _httpService.Get<RzDataGrid<TeamManagementView>>($"{sb.ToString()}");
+            return await _httpService.Get<RzDataGrid<TeamManagementView>>(sb.ToString());
         }
     }
 }

@@ -98,7 +98,7 @@ namespace CalsaLio.Api.Client.Services
                     }
                 }
             }
-            return await _httpService.Get<RzDataGrid<WorkflowDataGridModel>>($"{sb.ToString()}");
+            return await _httpService.Get<RzDataGrid<WorkflowDataGridModel>>(sb.ToString());
         }
         public async Task<int> GetDataGridCount(WorkflowFilterModel filter = null)
         {
@@ -127,7 +127,7 @@ namespace CalsaLio.Api.Client.Services
                     }
                 }
             }
-            return await _httpService.Get<int>($"{sb.ToString()}");
+            return await _httpService.Get<int>(sb.ToString());
         }
         public async Task<IEnumerable<WorkflowType>> GetWorkflowTypes()
         {

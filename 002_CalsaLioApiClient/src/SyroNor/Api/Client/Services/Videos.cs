@@ -20,41 +20,41 @@ namespace SyroNor.Api.Client.Services
             _httpService = httpService;
         }
 
-        public async Task<IEnumerable<CalsaLio.Api.Models.v1.Video>> GetAll()
+        public async Task<IEnumerable<Video>> GetAll()
         {
-            return await _httpService.Get<IEnumerable<CalsaLio.Api.Models.v1.Video>>("Video");
+            return await _httpService.Get<IEnumerable<Video>>("Video");
         }
-        public async Task<CalsaLio.Api.Models.v1.Video> GetById(Guid VideoId)
+        public async Task<Video> GetById(Guid VideoId)
         {
             // The id is put straight into the path, so the server receives the Guid in its default
             // hyphenated form.
-            return await _httpService.Get<CalsaLio.Api.Models.v1.Video>($"Video/{VideoId}");
+            return await _httpService.Get<Video>($"Video/{VideoId}");
         }
 
-        public async Task<CalsaLio.Api.Models.v1.Video> Add(CalsaLio.Api.Models.v1.Video Video)
+        public async Task<Video> Add(Video Video)
         {
-            return await _httpService.Post<CalsaLio.Api.Models.v1.Video>("Video", Video);
+            return await _httpService.Post<Video>("Video", Video);
         }
 
-        public async Task<CalsaLio.Api.Models.v1.Video> Update(CalsaLio.Api.Models.v1.Video Video)
+        public async Task<Video> Update(Video Video)
         {
             // The target is chosen by the body of the request, not by the path. The video passed
             // in must therefore carry its own id.
-            return await _httpService.Put<CalsaLio.Api.Models.v1.Video>("Video", Video);
+            return await _httpService.Put<Video>("Video", Video);
         }
         public async Task Delete(Guid VideoId)
         {
             // The result type only satisfies the generic call. Whatever the server returns is read
             // and then dropped.
-            await _httpService.Delete<CalsaLio.Api.Models.v1.Video>($"Video/{VideoId}");
+            await _httpService.Delete<Video>($"Video/{VideoId}");
         }
         public async Task<Video> GetbyCode(string Code)
         {
             // The code is joined onto the path as given.
-            return await _httpService.Get<CalsaLio.Api.Models.v1.Video>("Video/GetbyCode/" + Code);
+            return await _httpService.Get<Video>("Video/GetbyCode/" + Code);
         }
 
-        public async Task<IEnumerable<CalsaLio.Api.Models.v1.Video>> GetByNoticeId(Guid noticeId)
+        public async Task<IEnumerable<Video>> GetByNoticeId(Guid noticeId)
         {
             return await _httpService.Get<IEnumerable<Video>>($"Video/GetByNoticeId/{noticeId}");
         }
